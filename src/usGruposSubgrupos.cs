@@ -1,14 +1,8 @@
-using DevExpress.Data;
 using DevExpress.XtraEditors;
-using DevExpress.XtraEditors.Controls;
-using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
-using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using DevExpress.XtraPrinting;
-using DevExpress.XtraPrintingLinks;
-using DevExpress.XtraReports.UI;
 using Oracle.ManagedDataAccess.Client;
 using System;
 using System.Data;
