@@ -4,15 +4,20 @@ using ConsultasProtonV2.Consultas;
 
 namespace ConsultasProtonV2
 {
-    static class Program
+    public static class Program
     {
         [STAThread]
         static void Main()
         {
-            var form = new Form { Text = "Consultas Proton", ClientSize = usGruposSubgrupos.Instace.Size };
-            usGruposSubgrupos.Instace.Dock = DockStyle.Fill;
-            form.Controls.Add(usGruposSubgrupos.Instace);
-            Application.Run(form);
+            Application.Run(CreateMainForm(usGruposSubgrupos.Instace));
+        }
+
+        public static Form CreateMainForm(usGruposSubgrupos consulta)
+        {
+            var form = new Form { Text = "Consultas Proton", ClientSize = consulta.Size };
+            consulta.Dock = DockStyle.Fill;
+            form.Controls.Add(consulta);
+            return form;
         }
     }
 }

@@ -91,7 +91,7 @@ namespace DevExpress.XtraPrinting
             settings.Margins = Margins;
             foreach (PaperSize size in document.PrinterSettings.PaperSizes)
                 if (size.Kind == PaperKind) settings.PaperSize = size;
-            document.BeginPrint += (sender, e) => BeginPrint(settings);
+            document.BeginPrint += BeginPrint;
             document.PrintPage += PrintPage;
             if (EnablePageDialog)
                 using (var dialog = new PageSetupDialog { Document = document })
@@ -110,7 +110,7 @@ namespace DevExpress.XtraPrinting
             preview.Show();
         }
 
-        Font RowFont => ((GridControl)Component).MainView is GridView view ? view.Grid.Font : Control.DefaultFont;
+        Font RowFont => ((Control)Component).Font;
         float LineHeight => RowFont.GetHeight(100) + 4;
         float HeaderHeight => PageHeaderFooter.Header.Font.GetHeight(100) + 10;
         float FooterHeight => PageHeaderFooter.Footer.Font.GetHeight(100) + 10;
@@ -125,8 +125,9 @@ namespace DevExpress.XtraPrinting
             }
         }
 
-        void BeginPrint(PageSettings settings)
+        void BeginPrint(object sender, PrintEventArgs e)
         {
+            PageSettings settings = ((PrintDocument)sender).DefaultPageSettings;
             lines.Clear();
             AddLines((GridView)((GridControl)Component).MainView);
             float height = settings.Bounds.Height - settings.Margins.Top - settings.Margins.Bottom - HeaderHeight - FooterHeight;
