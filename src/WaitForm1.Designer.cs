@@ -9,6 +9,7 @@ namespace ConsultasProtonV2
             // 
             // labelCarregando
             // 
+            this.labelCarregando.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             this.labelCarregando.Dock = System.Windows.Forms.DockStyle.Fill;
             this.labelCarregando.Font = new System.Drawing.Font("Tahoma", 11.25F);
             this.labelCarregando.Name = "labelCarregando";

@@ -42,7 +42,7 @@ namespace DevExpress.XtraSplashScreen
             Rectangle area = parent.RectangleToScreen(parent.ClientRectangle);
             waitForm.Location = new Point(area.X + (area.Width - waitForm.Width) / 2, area.Y + (area.Height - waitForm.Height) / 2);
             waitForm.Show(parent.FindForm());
-            waitForm.Refresh();
+            Application.DoEvents();
         }
 
         public void CloseWaitForm()
