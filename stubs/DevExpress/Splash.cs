@@ -42,6 +42,7 @@ namespace DevExpress.XtraSplashScreen
             Rectangle area = parent.RectangleToScreen(parent.ClientRectangle);
             waitForm.Location = new Point(area.X + (area.Width - waitForm.Width) / 2, area.Y + (area.Height - waitForm.Height) / 2);
             waitForm.Show(parent.FindForm());
+            // Mono maps and paints a new window only from the message loop.
             Application.DoEvents();
         }
 
