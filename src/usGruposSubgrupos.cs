@@ -82,14 +82,14 @@ namespace ConsultasProtonV2.Consultas
                 ds.Tables.Add(dtSubgrupo);
 
                 // The relation links each group's primary key to the first character of a
-                // subgroup's key, so group keys are single characters; passing true adds a
+                // subgroup's key, so group keys are single characters; passing false adds no
                 // foreign-key constraint, so a subgroup whose first character matches no loaded
-                // group makes this call throw and the grid stays empty.
+                // group (such as the excluded 'h') is left out instead of failing the load.
                 ds.Relations.Add(
                                 "Subgrupos",
                                 dtGrupo.Columns["TMER_GRUPO_MERCADORIA_PK"],
                                 dtSubgrupo.Columns["GRUPO"],
-                                true);
+                                false);
 
                 // DataMember must name the master table, otherwise the grid shows the DataSet
                 // without the master-detail layout; the table names set above have to match it.

@@ -83,7 +83,7 @@ public class GruposSubgruposTests
     }
 
     [Fact]
-    public void ASubgroupOfNoLoadedGroupShowsTheErrorAndLeavesTheGridEmpty()
+    public void ASubgroupOfNoLoadedGroupIsLeftOutAndALoadErrorShowsTheErrorAndLeavesTheGridEmpty()
     {
         using (SqliteConnection connection = CreateDatabase(new[] { "A", "h" }, "A01"))
         using (Form form = Open())
@@ -95,9 +95,16 @@ public class GruposSubgruposTests
                 message = (string)box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(box);
                 box.Close();
             }))
+            {
                 Find<Button>(form, "simpleButtonBuscar").PerformClick();
+                Assert.Null(message);
+                Assert.Equal(new[] { "A" }, Column(Grids(form)[0], 0));
 
-            Assert.Contains("constraint cannot be enabled", message);
+                new SqliteCommand("DROP TABLE TMER_SUBGRUPO_MERCADORIA", connection).ExecuteNonQuery();
+                Find<Button>(form, "simpleButtonBuscar").PerformClick();
+            }
+
+            Assert.Contains("no such table", message);
             Assert.Empty(Application.OpenForms.OfType<WaitForm1>());
             Assert.Null(Find<GridControl>(form, "gridControlConsulta").DataSource);
             Assert.Empty(Grids(form)[0].Rows);
